@@ -30,4 +30,43 @@ public class Jobs
 		Frames (1);
 		Assert.True (Menu ());
 	}
+
+	[Fact]
+	public void FlightTakesOffClimbsHoversDescendsAndLands ()
+	{
+		flying fly = Scenes.Play ();
+		dogsactive dogs = fly.GetComponent<dogsactive> ();
+		GameObject dog = dogs.getActivePlayer ();
+		CharacterMotorC motor = dog.GetComponent<CharacterMotorC> ();
+		void Check (bool flies, float height)
+		{
+			Assert.Equal (flies, fly.flying_status);
+			Assert.All (new[] { fly.left, fly.right, fly.btn_up, fly.btn_down, fly.btn_flyout.gameObject }, o => Assert.Equal (flies, o.activeSelf));
+			Assert.Equal (!flies, fly.btn_flyin.gameObject.activeSelf);
+			Assert.Equal (flies ? 40 : 15, dogs.joysticks.GetComponent<EasyJoystick> ().speed.y);
+			Assert.Equal (flies ? 1 : 0, dog.GetComponent<AttackTriggerC> ().mainModel.GetComponent<Animator> ().GetLayerWeight (1));
+			Assert.Equal (flies ? 0 : 30, motor.movement.gravity);
+			Assert.Equal (!flies, motor.enabled);
+			Assert.Equal (height, dog.transform.position.y);
+		}
+		Frames (1);
+		Check (false, 0);
+		fly.flyingin ();
+		Check (true, 1);
+		fly.ups ();
+		Frames (2);
+		Check (true, 3);
+		fly.stop ();
+		Frames (2);
+		Check (true, 3);
+		fly.dows ();
+		Frames (2);
+		Check (true, 1);
+		Frames (1);
+		Check (false, 0);
+
+		fly.flyingin ();
+		fly.flyingout ();
+		Check (false, 1);
+	}
 }
