@@ -25,7 +25,7 @@ void Press (Action button, int frames, string what)
 		Engine.Frame (0.1f);
 	GameObject dog = fly.GetComponent<dogsactive> ().getActivePlayer ();
 	CharacterMotorC motor = dog.GetComponent<CharacterMotorC> ();
-	Console.WriteLine ($"  {what}: height {dog.transform.position.y}, fly-in {fly.btn_flyin.gameObject.activeSelf} fly-out {fly.btn_flyout.gameObject.activeSelf} "
+	Console.WriteLine ($"  {what}: height {dog.transform.position.y:0.0}, fly-in {fly.btn_flyin.gameObject.activeSelf} fly-out {fly.btn_flyout.gameObject.activeSelf} "
 		+ $"up {fly.btn_up.activeSelf} down {fly.btn_down.activeSelf} trails {fly.left.activeSelf}/{fly.right.activeSelf}, "
 		+ $"speed.y {fly.GetComponent<dogsactive> ().joysticks.GetComponent<EasyJoystick> ().speed.y}, "
 		+ $"layer 1 {dog.GetComponent<AttackTriggerC> ().mainModel.GetComponent<Animator> ().GetLayerWeight (1)}, gravity {motor.movement.gravity}, motor {motor.enabled}");
@@ -34,7 +34,7 @@ Press (() => { }, 1, "start");
 Press (fly.flyingin, 0, "take off");
 Press (fly.ups, 3, "climb");
 Press (fly.stop, 3, "hover");
-Press (fly.dows, 4, "descend");
+Press (fly.dows, 14, "descend");
 Press (fly.flyingin, 0, "take off again");
 Press (fly.flyingout, 0, "fly-out button");
 

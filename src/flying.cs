@@ -37,12 +37,11 @@ public class flying : MonoBehaviour
 	{	
 		
 		if (up) { 
-			// Moves one unit per frame, not scaled by time.
-			GetComponent<dogsactive>().getActivePlayer().GetComponent<CharacterController>().Move( Vector3.up );
+			GetComponent<dogsactive>().getActivePlayer().GetComponent<CharacterController>().Move( Vector3.up * Time.deltaTime );
 		}
 
 		if (down) { 
-			GetComponent<dogsactive>().getActivePlayer().GetComponent<CharacterController>().Move( Vector3.down );
+			GetComponent<dogsactive>().getActivePlayer().GetComponent<CharacterController>().Move( Vector3.down * Time.deltaTime );
 		}
 
 		// Landing ends flight; the flying_status check keeps flyingout from running every frame

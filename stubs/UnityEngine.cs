@@ -20,7 +20,7 @@ namespace UnityEngine
 
 		public GameObject () { transform = AddComponent<Transform> (); Engine.objects.Add (this); }
 		public void SetActive (bool value) { activeSelf = value; }
-		public T GetComponent<T> () { return (T)(object)components.Find (c => c is T); }
+		public T GetComponent<T> () => (T)(object)components.Find (c => c is T);
 
 		public T AddComponent<T> () where T : Component, new ()
 		{
@@ -34,7 +34,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T> () { return gameObject.GetComponent<T> (); }
+		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 	}
 
 	public class Transform : Component { public Vector3 position; }
@@ -49,7 +49,7 @@ namespace UnityEngine
 		HashSet<string> done = new HashSet<string> ();
 		List<(float due, IEnumerator routine)> waiting = new List<(float, IEnumerator)> ();
 
-		public static void print (object message) { Console.WriteLine (message); }
+		public static void print (object message) => Console.WriteLine (message);
 
 		void send (string method)
 		{
@@ -106,7 +106,8 @@ namespace UnityEngine
 		public float x = x, y = y, z = z;
 		public static Vector3 up => new Vector3 (0, 1, 0);
 		public static Vector3 down => new Vector3 (0, -1, 0);
-		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
+		public static Vector3 operator * (Vector3 a, float d) => new Vector3 (a.x * d, a.y * d, a.z * d);
 	}
 
 	public struct Color { public float a; }
@@ -114,8 +115,8 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		float[] weights = new float[8];
-		public void SetLayerWeight (int layer, float weight) { weights[layer] = weight; }
-		public float GetLayerWeight (int layer) { return weights[layer]; }
+		public void SetLayerWeight (int layer, float weight) => weights[layer] = weight;
+		public float GetLayerWeight (int layer) => weights[layer];
 	}
 
 	// Moves above the ground, the plane y = 0; isGrounded tells of the last Move.

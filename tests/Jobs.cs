@@ -55,14 +55,14 @@ public class Jobs
 		Check (true, 1);
 		fly.ups ();
 		Frames (2);
-		Check (true, 3);
+		Check (true, 1.2f);
 		fly.stop ();
 		Frames (2);
-		Check (true, 3);
+		Check (true, 1.2f);
 		fly.dows ();
 		Frames (2);
 		Check (true, 1);
-		Frames (1);
+		Frames (10);
 		Check (false, 0);
 
 		fly.flyingin ();
