@@ -19,7 +19,7 @@ namespace UnityEngine
 		public Transform transform;
 
 		public GameObject () { transform = AddComponent<Transform> (); Engine.objects.Add (this); }
-		public void SetActive (bool value) { activeSelf = value; }
+		public void SetActive (bool value) => activeSelf = value;
 		public T GetComponent<T> () => (T)(object)components.Find (c => c is T);
 
 		public T AddComponent<T> () where T : Component, new ()
@@ -56,7 +56,7 @@ namespace UnityEngine
 			GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, null);
 		}
 
-		public void Invoke (string method, float time) { StartCoroutine (call (method, time)); }
+		public void Invoke (string method, float time) => StartCoroutine (call (method, time));
 
 		IEnumerator call (string method, float time)
 		{
