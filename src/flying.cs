@@ -122,8 +122,5 @@ public class flying : MonoBehaviour
 
 	[Header ("trail renderers")]
 	[Space]
-	public GameObject left;
-	[Header ("trail renderers")]
-	[Space]
-	public GameObject right;
+	public GameObject left, right;
 }
